@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class AddItemDialog : EntryDialog {
+        public AddItemDialog() : base("Add Item", "Item") {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class AddItemWizard : EntryWizard {
+        public AddItemWizard() : base("Add Item Wizard", "Item") {
+        }
+    }
+}

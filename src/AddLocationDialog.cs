@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class AddLocationDialog : EntryDialog {
+        public AddLocationDialog() : base("Add Location", "Location") {
+        }
+    }
+}

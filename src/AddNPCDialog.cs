@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class AddNPCDialog : EntryDialog {
+        public AddNPCDialog() : base("Add NPC", "NPC") {
+        }
+    }
+}

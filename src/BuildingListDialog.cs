@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class BuildingListDialog : ListProgressDialog {
+        public BuildingListDialog() : base("Building list...") {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class EditItemDialog : EntryDialog {
+        public EditItemDialog() : base("Edit Item", "Item") {
+        }
+    }
+}

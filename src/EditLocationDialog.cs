@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class EditLocationDialog : EntryDialog {
+        public EditLocationDialog() : base("Edit Location", "Location") {
+        }
+    }
+}

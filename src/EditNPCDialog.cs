@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class EditNPCDialog : EntryDialog {
+        public EditNPCDialog() : base("Edit NPC", "NPC") {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SytaRel {
+    internal class SavingListDialog : ListProgressDialog {
+        public SavingListDialog() : base("Saving list...") {
+        }
+    }
+}
